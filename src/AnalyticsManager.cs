@@ -41,11 +41,8 @@ public class AnalyticsManager :MonoBehaviour {
 		}
 
 
-		GoogleAnalyticsV4 result = null;
 		GameObject obj = GameObject.Instantiate(gav4Prefab);
-		result = obj.GetComponent<GoogleAnalyticsV4> ();
-
-		googleAnalytics = result;
+		googleAnalytics = obj.GetComponent<GoogleAnalyticsV4> ();
 	}
 
 	public void startSession(){
