@@ -127,9 +127,9 @@ public class AnalyticsManager :MonoBehaviour {
 	}
 
 
-	public static void LogScreen(string message){
+	public static void LogScreen(string screen){
 		if (instance != null) {
-			instance.logScreen (message);
+			instance.logScreen (screen);
 		}
 		else {
 			Debug.Log("GA is null cant LogScreen.");
