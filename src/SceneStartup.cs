@@ -8,7 +8,7 @@ public class SceneStartup : MonoBehaviour {
     private void Start() {
         // Runs in Start, after every Awake in the loaded scene, so AnalyticsManager.instance is
         // already set.
-        ShowAd ();
+        LogScene ();
     }
 
     // Update is called once per frame
@@ -16,7 +16,7 @@ public class SceneStartup : MonoBehaviour {
 
     }
 
-    public void ShowAd(){
+    public void LogScene(){
         bool shouldLog = true;
 
         if(shouldLog){
